@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.IO;
+
+namespace ReplyCallLR
+{
+    /// <summary>
+    /// Reads and writes the message file: one line per record, a number and text split by a comma,
+    /// exactly 36 characters.
+    /// </summary>
+    class MsgFileAcc
+    {
+        const int REC_SIZE = 36;
+
+        private List<DtObjList> recList;
+        private string msgFileName = "";
+
+        public MsgFileAcc(string fileName)
+        {
+            msgFileName = fileName;
+        }
+
+        public List<DtObjList> getRecList()
+        {
+            return recList;
+        }
+
+        public int readMsgFile()
+        {
+            String strLine;
+
+            recList = new List<DtObjList>();
+
+            bool fErr = false;
+
+            StreamReader sr = null;
+
+            int lineNo = 0;
+
+            try
+            {
+                sr = new StreamReader(msgFileName, Encoding.GetEncoding("shift_jis"));
+
+                while ((strLine = sr.ReadLine()) != null)
+                {
+                    lineNo++;
+                    //レコード長のチェック
+                    if (strLine.Length != REC_SIZE)
+                    {
+                        ErrorLog.Instance.WriteLine("F00000000", "readMsgFile", "メッセージファイル不正(レコード長)：" + lineNo);
+                        LastErrorMng.Set("F90000003");
+                        LastErrorMng.SetMessage("不正データを検出");
+
+                        fErr = true;
+                        break;
+                    }
+
+                    //項目数
+                    char[] delimiter = { ',' };
+                    string[] values = strLine.Split(delimiter);
+                    if (values.Count() != 2)
+                    {
+                        ErrorLog.Instance.WriteLine("F00000000", "readMsgFile", "メッセージファイル不正(要素数)：" + lineNo);
+                        LastErrorMng.Set("F90000003");
+                        LastErrorMng.SetMessage("不正データを検出");
+
+                        fErr = true;
+                        break;
+                    }
+
+                    // A non-numeric number field throws and is reported by the catch below.
+                    int no = Int32.Parse(values[0]);
+                    DtObjList dtObjLst = new DtObjList(no, values[1]);
+
+                    recList.Add(dtObjLst);
+                }
+            }
+            catch (System.Exception e)
+            {
+                ErrorLog.Instance.WriteLine("F00000000", "readMsgFile", "メッセージファイル読込エラー：" + lineNo);
+
+                //とりあえずログに残す
+                ErrorLog.Instance.WriteLine("F90000005", "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
+                LastErrorMng.Set("F90000005");
+                LastErrorMng.SetMessage("エクセプションを検出");
+                fErr = true;
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
+            }
+
+            if (fErr)
+            {
+                // On error the failing line number is returned and recList keeps the records read
+                // before it; 0 means success.
+                return lineNo;
+            }
+
+            return 0;
+        }
+
+        public int writeMsgFile(List<DtObjList> msgList)
+        {
+            bool fErr = false;
+
+            StreamWriter sw = null;
+
+            int lineNo = 0;
+
+            try
+            {
+                sw = new StreamWriter(msgFileName, false, Encoding.GetEncoding("shift_jis"));
+
+                foreach (DtObjList objList in msgList)
+                {
+                    // Numbers are written three digits wide, e.g. 7 gives 007, to keep the fixed
+                    // record length.
+                    string strNo = objList.No.ToString("D3");
+                    string strOut = strNo + "," + objList.Msg;
+                    sw.WriteLine(strOut);
+                    lineNo++;
+                }
+            }
+            catch (System.Exception e)
+            {
+
+                ErrorLog.Instance.WriteLine("F00000000", "writeMsgFile", "メッセージファイル書込みエラー：" + lineNo);
+
+                //とりあえずログに残す
+                ErrorLog.Instance.WriteLine("F90000005", "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
+                LastErrorMng.Set("F90000005");
+                LastErrorMng.SetMessage("エクセプションを検出");
+                fErr = true;
+            }
+            finally
+            {
+                if (sw != null)
+                {
+                    sw.Close();
+                }
+            }
+
+            if (fErr)
+            {
+                // Returns the count of lines written before the failure; 0 means success, so a
+                // failure on the first line also looks like success.
+                return lineNo;
+            }
+
+            return 0;
+        }
+    }
+}
