@@ -597,7 +597,9 @@ namespace ReplyCallLR
                 frmEdit.Left = Location.X + Program.refDataParam.iEdFrmPosX;
                 frmEdit.Top = Location.Y + Program.refDataParam.iEdFrmPosY;
                 frmEdit.StartPosition = FormStartPosition.Manual;
+                setObjEditEnable(true);
                 frmEdit.ShowDialog();
+                setObjEditEnable(false);
             }
         }
 
@@ -606,6 +608,8 @@ namespace ReplyCallLR
         /// </summary>
         private void dgvListMsg_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono raises this while the grid is bound, before setLayout and with no current row.
+            if (Program.layoutList == null || dgvListMsg.CurrentRow == null) return;
             updateLayoutMsg();
         }
 
@@ -620,7 +624,9 @@ namespace ReplyCallLR
             frmEdit.Left = Location.X + Program.refDataParam.iEdFrmPosX;
             frmEdit.Top = Location.Y + Program.refDataParam.iEdFrmPosY;
             frmEdit.StartPosition = FormStartPosition.Manual;
+            setObjEditEnable(true);
             frmEdit.ShowDialog();
+            setObjEditEnable(false);
 
         }
         #endregion

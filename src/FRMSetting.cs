@@ -55,8 +55,6 @@ namespace ReplyCallLR
 
             string[] portName ;
             {
-                // Every name is assumed to start with a three-letter prefix; the digits after it
-                // are parsed below.
                 string[] portNameWk = SerialPort.GetPortNames();
                 CultureInfo ci = new CultureInfo("ja-JP");
                 StringComparer sc = StringComparer.Create(ci, true);
@@ -76,8 +74,6 @@ namespace ReplyCallLR
 
             for (int i = 0; i < portName.Length; i++)
             {
-                //Get Number comm port
-                int comNo = int.Parse(portName[i].Substring(3, portName[i].ToString().Length - 3));
                 if (fAdd)
                 {
                     if (portName[i].Equals(Program.refDataParam.strComPort, System.StringComparison.OrdinalIgnoreCase))
@@ -118,8 +114,9 @@ namespace ReplyCallLR
         private void btnClose_Click(object sender, EventArgs e)
         {
             fCloseBtn = true;
-            // Dispose closes the form, so FormClosing runs with the flag already set.
-            Dispose();
+            // Close ends the dialog (Dispose does not end ShowDialog under Mono), so FormClosing
+            // runs with the flag already set.
+            Close();
         }
 
         private void FRMSetting_FormClosing(object sender, FormClosingEventArgs e)

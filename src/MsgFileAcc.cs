@@ -97,9 +97,9 @@ namespace ReplyCallLR
 
             if (fErr)
             {
-                // On error the failing line number is returned and recList keeps the records read
-                // before it; 0 means success.
-                return lineNo;
+                // On error the failing line number is returned (1 when the file cannot be opened)
+                // and recList keeps the records read before it; 0 means success.
+                return Math.Max(lineNo, 1);
             }
 
             return 0;
@@ -148,9 +148,9 @@ namespace ReplyCallLR
 
             if (fErr)
             {
-                // Returns the count of lines written before the failure; 0 means success, so a
-                // failure on the first line also looks like success.
-                return lineNo;
+                // Returns the number of the line where writing stopped, counted from 1; 0 means
+                // success.
+                return lineNo + 1;
             }
 
             return 0;

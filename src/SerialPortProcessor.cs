@@ -159,6 +159,26 @@ namespace ReplyCallLR
             // Status becomes STS_START only after a successful open.
             status = SerialPortProcessor.STS_START;
 
+            // Mono never raises DataReceived on Linux: read here while bytes wait and the port is open.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                SerialPort port = myPort;
+                System.Threading.Thread reader = new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        while (port.IsOpen)
+                        {
+                            if (port.BytesToRead > 0) ReceivedDataEvent(port, null);
+                            else System.Threading.Thread.Sleep(10);
+                        }
+                    }
+                    catch (Exception) { }   //Closeで終了
+                });
+                reader.IsBackground = true;
+                reader.Start();
+            }
+
             return 0;
         }
 
