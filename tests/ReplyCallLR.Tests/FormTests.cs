@@ -57,10 +57,11 @@ namespace ReplyCallLR.Tests
             {
                 DataGridView list = TestEnv.Field<DataGridView>(main, "dgvListMsg");
                 RoundButton open = TestEnv.Field<RoundButton>(main, "rdBtnOpen");
-                bool openWhileEditing = true;
+                // Mono disables the whole owner while a dialog is modal: the face tells the mode.
+                System.Drawing.Color openWhileEditing = open.SurfaceColor;
                 main.BeginInvoke((MethodInvoker)delegate
                 {
-                    openWhileEditing = open.Enabled;
+                    openWhileEditing = open.SurfaceColor;
                     FRMEdit edit = openForm<FRMEdit>();
                     TestEnv.Field<TextBox>(edit, "tbxEditMsg").Text = "至急受付へ";
                     TestEnv.Call(edit, "rdBtnEditOK_Click", null, EventArgs.Empty);
@@ -68,8 +69,9 @@ namespace ReplyCallLR.Tests
                 list.CurrentCell = list[0, 4];
                 TestEnv.Call(main, "dgvListMsg_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 4));
 
-                Assert.False(openWhileEditing);
+                Assert.Equal(System.Drawing.SystemColors.ControlLight, openWhileEditing);
                 Assert.True(open.Enabled);
+                Assert.Equal(System.Drawing.SystemColors.Control, open.SurfaceColor);
                 Assert.False(TestEnv.Field<RoundButton>(main, "rdBtnSaveOw").Enabled);   // a new list has no file
                 Assert.Equal(Util.convRightSpAdd("至急受付へ"), Program.msgList[4].Msg);
                 Assert.True(Program.fUpdate);
