@@ -28,7 +28,7 @@ namespace ReplyCallLR.Tests
             Directory.SetCurrentDirectory(OutDir);   // FRMMain_Load reads ./Img/setting.gif
         }
 
-        /// <summary>Puts the INI shipped with the program in place and returns its text.</summary>
+        /// <summary>Puts the INI shipped with the program in place.</summary>
         public static void InstallDefaultIni()
         {
             File.Copy(Path.Combine(OutDir, "ReplyCallLR.ini"), IniPath, true);
