@@ -62,16 +62,6 @@ namespace ReplyCallLR
             setTitle(TITLE_INIT);       //タイトル設定
 
             //一覧設定
-            dgvListMsg.Columns[0].ReadOnly = true;
-            dgvListMsg.Columns[1].ReadOnly = true;
-            // The number column takes a tenth of the grid width, and 20 pixels are left out of the
-            // message column for the vertical scroll bar.
-            int iColWidth0 = dgvListMsg.Width / 10;
-            int iColWidth1 = dgvListMsg.Width - iColWidth0 - 20;
-            dgvListMsg.Columns[0].Width = iColWidth0;
-            dgvListMsg.Columns[1].Width = iColWidth1;
-            dgvListMsg.Columns[0].HeaderText = "  No.";
-            dgvListMsg.Columns[1].HeaderText = "メッセージ";
             dgvListMsg.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgvListMsg.RowTemplate.Height = 30;
             dgvListMsg.RowHeadersVisible = false;
@@ -79,7 +69,6 @@ namespace ReplyCallLR
             // Sized here before the fonts and row heights are set, and again from
             // FRMMain_SizeChanged on each resize.
             setDgvListHight();
-            dgvListMsg.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgvListMsg.DefaultCellStyle.Font = new System.Drawing.Font("ＭＳ ゴシック", 11F, System.Drawing.FontStyle.Bold);
             dgvListMsg.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, System.Drawing.FontStyle.Bold);
 
@@ -276,6 +265,17 @@ namespace ReplyCallLR
             // The grid is bound to the display list, so row indexes from dgvListMsg also index
             // msgList, since both lists are filled in the same order.
             dgvListMsg.DataSource = Program.msgListView;
+            dgvListMsg.Columns[0].ReadOnly = true;
+            dgvListMsg.Columns[1].ReadOnly = true;
+            // The number column takes a tenth of the grid width, and 20 pixels are left out of the
+            // message column for the vertical scroll bar.
+            int iColWidth0 = dgvListMsg.Width / 10;
+            int iColWidth1 = dgvListMsg.Width - iColWidth0 - 20;
+            dgvListMsg.Columns[0].Width = iColWidth0;
+            dgvListMsg.Columns[1].Width = iColWidth1;
+            dgvListMsg.Columns[0].HeaderText = "  No.";
+            dgvListMsg.Columns[1].HeaderText = "メッセージ";
+            dgvListMsg.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
         /// <summary>
@@ -599,6 +599,7 @@ namespace ReplyCallLR
                 frmEdit.StartPosition = FormStartPosition.Manual;
                 setObjEditEnable(true);
                 frmEdit.ShowDialog();
+                frmEdit.Dispose();
                 setObjEditEnable(false);
             }
         }
@@ -626,6 +627,7 @@ namespace ReplyCallLR
             frmEdit.StartPosition = FormStartPosition.Manual;
             setObjEditEnable(true);
             frmEdit.ShowDialog();
+            frmEdit.Dispose();
             setObjEditEnable(false);
 
         }

@@ -51,6 +51,21 @@ namespace ReplyCallLR.Tests
         }
 
         [Fact]
+        public void MessageListKeepsItsHeadersWidthsAndCentredNumbersAfterLoad()
+        {
+            using (FRMMain main = openMain())
+            {
+                DataGridView list = TestEnv.Field<DataGridView>(main, "dgvListMsg");
+
+                Assert.Equal("  No.", list.Columns[0].HeaderText);
+                Assert.Equal("メッセージ", list.Columns[1].HeaderText);
+                Assert.True(list.Columns[1].ReadOnly);
+                Assert.Equal(DataGridViewContentAlignment.MiddleCenter, list.Columns[0].DefaultCellStyle.Alignment);
+                Assert.Equal(list.Width - list.Width / 10 - 20, list.Columns[1].Width);
+            }
+        }
+
+        [Fact]
         public void EditDialogGreysTheMainButtonsAndItsOkStoresThePaddedMessage()
         {
             using (FRMMain main = openMain())
@@ -59,10 +74,11 @@ namespace ReplyCallLR.Tests
                 RoundButton open = TestEnv.Field<RoundButton>(main, "rdBtnOpen");
                 // Mono disables the whole owner while a dialog is modal: the face tells the mode.
                 System.Drawing.Color openWhileEditing = open.SurfaceColor;
+                FRMEdit edit = null;
                 main.BeginInvoke((MethodInvoker)delegate
                 {
                     openWhileEditing = open.SurfaceColor;
-                    FRMEdit edit = openForm<FRMEdit>();
+                    edit = openForm<FRMEdit>();
                     TestEnv.Field<TextBox>(edit, "tbxEditMsg").Text = "至急受付へ";
                     TestEnv.Call(edit, "rdBtnEditOK_Click", null, EventArgs.Empty);
                 });
@@ -70,6 +86,8 @@ namespace ReplyCallLR.Tests
                 TestEnv.Call(main, "dgvListMsg_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 4));
 
                 Assert.Equal(System.Drawing.SystemColors.ControlLight, openWhileEditing);
+                // Disposed once closed: Mono's finalizers would otherwise lay it out after its fonts are gone.
+                Assert.True(edit.IsDisposed);
                 Assert.True(open.Enabled);
                 Assert.Equal(System.Drawing.SystemColors.Control, open.SurfaceColor);
                 Assert.False(TestEnv.Field<RoundButton>(main, "rdBtnSaveOw").Enabled);   // a new list has no file
