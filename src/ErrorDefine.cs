@@ -193,17 +193,13 @@ namespace ReplyCallLR
         public const String WARNING_DBIDENTITY_FIXEDMSGCD_MSG = "既に同じ定型文番号が存在します。\r\n異なる定型文番号を指定してください。";
 
         //同一受信機番号存在
-        public const String WARNING_DBIDENTITY_RECEIVERNO = "W90001013"; //WORK、重複受信機番号エラー対応
+        public const String WARNING_DBIDENTITY_RECEIVERNO = "W90001033"; //WORK、重複受信機番号エラー対応
         public const String WARNING_DBIDENTITY_RECEIVERNO_MSG = "既に同じ受信機番号が存在します。\r\n異なる受信機番号を指定してください。";
 
         //受信機番号未登録
-        public const String WARNING_DBNOTEXIST_RECEIVERNO = "W90001014";
+        public const String WARNING_DBNOTEXIST_RECEIVERNO = "W90001034";
         public const String WARNING_DBNOTEXIST_RECEIVERNO_MSG = "入力した受信機番号は登録されていません。\r\n受信機番号を再確認してください。";
 
-        /// <summary>
-        /// This code string is the same as WARNING_DBIDENTITY_RECEIVERNO, so anything that looks up
-        /// or compares by code alone cannot tell these two apart; only the message text differs.
-        /// </summary>
         public const String WARNING_WRITEFILE_INI = "W90001013";
         /// <summary>
         /// From INI onward, the numbered WRITEFILE names are not only for write failures; several
@@ -211,10 +207,6 @@ namespace ReplyCallLR
         /// </summary>
         public const String WARNING_WRITEFILE_INI_MSG = "iniファイルの書込みに失敗しました。\r\niniファイルが壊れている可能性があります。";
 
-        /// <summary>
-        /// This code string is the same as WARNING_DBNOTEXIST_RECEIVERNO; the paired message text
-        /// is what tells them apart.
-        /// </summary>
         public const String WARNING_WRITEFILE_INI2 = "W90001014";
         public const String WARNING_WRITEFILE_INI2_MSG = "接続COMポート設定中にiniファイルの書込みに失敗しました。\r\niniファイルが壊れている可能性があります。";
 
@@ -298,11 +290,7 @@ namespace ReplyCallLR
         public const String WARNING_WRITEFILE_INI21_MSG = "アクセスフォルダを設定中にiniファイルの書込みに失敗しました。\r\niniファイルが壊れている可能性があります。";
 
 
-        /// <summary>
-        /// This code string is the same as ERROR_TRNS_CONNECT_WORKING_NG, so logs keyed by code
-        /// will show both conditions under one value.
-        /// </summary>
-        public const String ERROR_TRNS_CONNECT_DIPSW_NG = "F90000008";
+        public const String ERROR_TRNS_CONNECT_DIPSW_NG = "F90000010";
         public const String ERROR_TRNS_CONNECT_DIPSW_NG_MSG = "送信機の本体DIPSWの設定エラーを検出";
          
         /// <summary>

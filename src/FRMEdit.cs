@@ -102,8 +102,11 @@ namespace ReplyCallLR
             Program.msgList[selRowNo].Msg = inpMsg;
             Program.msgListView[selRowNo].Msg = Util.convMultiSp2SigleSp(inpMsg);
 
-            Program.fUpdate = true;
-            mainCls.setTitleUpd();
+            if (!chkOrg.Equals(inpMsg))
+            {
+                Program.fUpdate = true;
+                mainCls.setTitleUpd();
+            }
 
             Close();
 

@@ -255,60 +255,71 @@ namespace ReplyCallLR
 
                 iRcvBufIdx = 0;
 
+                // One pass per telegram: bytes read past a telegram are the start of the next one.
                 do
                 {
-                    //受信要求前に到着したbyte数を記録しておく
-                    int iRecvReadyLeng;
-                    iRecvReadyLeng = this.myPort.BytesToRead;
-
-                    //受信バッファの残りサイズを超えて読み込まない
-                    int iRemain = _receive_data_buf.Length - iRcvBufIdx;
-                    if (iRecvReadyLeng > iRemain)
+                    iTelgram = -1;
+                    do
                     {
-                        iRecvReadyLeng = iRemain;
-                    }
+                        //受信要求前に到着したbyte数を記録しておく
+                        int iRecvReadyLeng;
+                        iRecvReadyLeng = this.myPort.BytesToRead;
 
-                    //受信(受信要求前に到着したbyte数だけ受信しEventを抜ける。受信要求前までに到着したbyteはスルー)
-                    int leng = myPort.Read(_receive_data_buf, iRcvBufIdx, iRecvReadyLeng);
-
-                    //受信バッファインデックス更新
-                    iRcvBufIdx = iRcvBufIdx + leng;
-
-                    //コマンドが揃ったかをチェック
-                    if (iRcvBufIdx > 2)
-                    {
-                        // Byte 1 holds the body length; the telegram is that plus 4 bytes, e.g. 10
-                        // gives 14.
-                        iTelgram = _receive_data_buf[1] + 4;
-
-                        //受信バッファに収まらない電文は破棄する
-                        if (iTelgram > _receive_data_buf.Length)
+                        //受信バッファの残りサイズを超えて読み込まない
+                        int iRemain = _receive_data_buf.Length - iRcvBufIdx;
+                        if (iRecvReadyLeng > iRemain)
                         {
-                            ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ReceivedDataEvent", "受信電文長不正:" + iTelgram);
-                            this.myPort.DiscardInBuffer();
-                            return;
+                            iRecvReadyLeng = iRemain;
+                        }
+
+                        //受信(受信要求前に到着したbyte数だけ受信しEventを抜ける。受信要求前までに到着したbyteはスルー)
+                        // Nothing is asked for when nothing waits: Mono's Read waits for data even for 0 bytes.
+                        int leng = (iRecvReadyLeng > 0) ? myPort.Read(_receive_data_buf, iRcvBufIdx, iRecvReadyLeng) : 0;
+
+                        //受信バッファインデックス更新
+                        iRcvBufIdx = iRcvBufIdx + leng;
+
+                        //コマンドが揃ったかをチェック
+                        if (iRcvBufIdx > 2)
+                        {
+                            // Byte 1 holds the body length; the telegram is that plus 4 bytes, e.g. 10
+                            // gives 14.
+                            iTelgram = _receive_data_buf[1] + 4;
+
+                            //受信バッファに収まらない電文は破棄する
+                            if (iTelgram > _receive_data_buf.Length)
+                            {
+                                ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ReceivedDataEvent", "受信電文長不正:" + iTelgram);
+                                this.myPort.DiscardInBuffer();
+                                return;
+                            }
                         }
                     }
+                    while ((iTelgram == -1) || (iTelgram > iRcvBufIdx));
+
+                    //電文サイズのbyte配列
+                    byte[] oneTelBuf = new byte[iTelgram];
+
+                    //1電文読込み
+                    int i;
+                    for (i = 0; i < iTelgram; i++)
+                    {
+                        oneTelBuf[i] = _receive_data_buf[i];
+                    }
+
+                    //16進表記に変換
+                    string strBuff = "";
+                    ByteArrayToString(oneTelBuf , iTelgram, ref strBuff);
+                    TelegramLog.Instance.WriteLine("Serial_Receive,"+ strBuff);
+
+                    //受信キューに格納
+                    recQue.RcvEnqueue(oneTelBuf);
+
+                    //残りを受信バッファの先頭へ詰める
+                    iRcvBufIdx = iRcvBufIdx - iTelgram;
+                    System.Array.Copy(_receive_data_buf, iTelgram, _receive_data_buf, 0, iRcvBufIdx);
                 }
-                while ((iTelgram == -1) || (iTelgram > iRcvBufIdx));
-
-                //電文サイズのbyte配列
-                byte[] oneTelBuf = new byte[iTelgram];
-
-                //1電文読込み
-                int i;
-                for (i = 0; i < iTelgram; i++)
-                {
-                    oneTelBuf[i] = _receive_data_buf[i];
-                }
-
-                //16進表記に変換
-                string strBuff = "";
-                ByteArrayToString(oneTelBuf , iTelgram, ref strBuff);
-                TelegramLog.Instance.WriteLine("Serial_Receive,"+ strBuff);
-
-                //受信キューに格納
-                recQue.RcvEnqueue(oneTelBuf);
+                while (iRcvBufIdx > 0);
             }
             catch (System.Exception eve)
             {

@@ -107,9 +107,14 @@ namespace ReplyCallLR
 
             ushort lnChk;
             // Steps two bytes at a time, which assumes every character is double-byte; a
-            // single-byte character shifts the pairing and can make uni[i + 1] run past the end.
+            // single-byte character shifts the pairing, and one left alone at the end is rejected.
             for (int i = 0; i < uni.Length; i += 2)
             {
+                if (i + 1 == uni.Length)
+                {
+                    strNg = sjis.GetString(uni, i, 1);
+                    return false;
+                }
                 lnChk = (ushort)((uni[i] << 8) + uni[i + 1]);
 
                 //文字コードを調べる 
@@ -212,12 +217,9 @@ namespace ReplyCallLR
         //BMPファイルを読み込む
         public static Image CreateImage(string filename)
         {
-            // The stream is closed right after FromStream; GDI+ may need the stream for the
-            // image's lifetime.
-            FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Image img = System.Drawing.Image.FromStream(fs);
-
-            fs.Close();
+            // The file is read whole and closed at once; the image keeps the memory stream, which
+            // GDI+ may need for the image's lifetime.
+            Image img = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(filename)));
 
             return img;
         }

@@ -156,6 +156,28 @@ namespace ReplyCallLR.Tests
         }
 
         [Fact]
+        public void TelegramsArrivingTogetherAreEachQueued()
+        {
+            byte[] first = reply(0x81, 0x00), second = reply(0x82, 0x04);
+            byte[] both = new byte[first.Length + second.Length];
+            first.CopyTo(both, 0);
+            second.CopyTo(both, first.Length);
+            using (PtyPeer peer = new PtyPeer(f => both))
+            {
+                ReceiveQueue que = new ReceiveQueue();
+                SerialPortProcessor port = new SerialPortProcessor { PortName = peer.PortName };
+                port.setReceiveQueue(que);
+                Assert.Equal(0, port.Start());
+                port.WriteData(new byte[] { 0x02, 0x01, 0x01, 0x02, 0x03 });
+                for (int i = 0; i < 100 && que.Count() < 2; i++) Thread.Sleep(20);
+                port.Close();
+
+                Assert.Equal(first, que.RcvDequeue());
+                Assert.Equal(second, que.RcvDequeue());
+            }
+        }
+
+        [Fact]
         public void EmptyOrMissingPortOpensNothing()
         {
             Assert.Equal(Constants.ERROR_END, run(FRMAction.MODE_CONNECT, ""));
