@@ -64,7 +64,7 @@ namespace ReplyCallLR
         //初期化
         public void Init()
         {
-            String s = Util.getExecuteDirectoryPath() + "\\" + "log";
+            String s = Util.getDataDirectoryPath() + "\\" + "log";
             //log出力フォルダ
             if (!Directory.Exists(s))
             {
@@ -75,7 +75,7 @@ namespace ReplyCallLR
         //ログファイル作成
         private string getErrLogFName()
         {
-            String s = Util.getExecuteDirectoryPath() + "\\" + "log";
+            String s = Util.getDataDirectoryPath() + "\\" + "log";
             return s + "\\" + "REPLY_error" + DateTime.Now.ToString("yyyy-MM-dd") + ".log";
         }
     }

@@ -45,7 +45,7 @@ namespace ReplyCallLR
 
         private int mode = SETOBJ_INIT;
         private string openFileName = "";
-        private string dispNowSubProduct = "";
+        private string dispNowMsg = "";
 
         /// <summary>
         /// メインフォームコンストラクタ
@@ -410,7 +410,7 @@ namespace ReplyCallLR
             string strTemp = msg;
             // The message shown in the preview is kept here as the value last displayed, whether
             // or not it was passed in by the edit form.
-            dispNowSubProduct = strTemp;
+            dispNowMsg = strTemp;
             
             //レイアウト表示編集用リスト
             List<DtObjLayout> layoutListT = new List<DtObjLayout>();

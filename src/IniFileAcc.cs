@@ -7,7 +7,7 @@ namespace ReplyCallLR
 {
     /// <summary>
     /// Reads and writes the settings file, a plain INI file (sections and key=value lines) in the
-    /// folder from Util.getExecuteDirectoryPath. Each write changes only its own keys.
+    /// folder from Util.getDataDirectoryPath. Each write changes only its own keys.
     /// </summary>
     class IniFileAcc
     {
@@ -19,7 +19,7 @@ namespace ReplyCallLR
 
         public IniFileAcc()
         {
-            iniFileName = Util.getExecuteDirectoryPath() + "\\" + "ReplyCallLR.ini";
+            iniFileName = Util.getDataDirectoryPath() + "\\" + "ReplyCallLR.ini";
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ namespace ReplyCallLR
         public void Init()
         {
             String s1 = "log";
-            String dir = Util.getExecuteDirectoryPath();
+            String dir = Util.getDataDirectoryPath();
             String s = dir + "\\" + s1;
             //log出力フォルダ
             if (!Directory.Exists(s))
@@ -91,7 +91,7 @@ namespace ReplyCallLR
         //ログファイル作成
         private string getTgmLogFName()
         {
-            String s1 = Util.getExecuteDirectoryPath();
+            String s1 = Util.getDataDirectoryPath();
             String s2 = "log";
             String s = s1 + "\\" + s2;
             return s + "\\" + "REPLY_telegram" + DateTime.Now.ToString("yyyy-MM-dd") + ".log";

@@ -72,7 +72,7 @@ namespace ReplyCallLR
         }
 
         //印刷日を設定する
-        public static void setPryDay(int iDayCtlFlg, ref DateTime prtDateTime, out string strDate)
+        public static void setPrtDay(int iDayCtlFlg, ref DateTime prtDateTime, out string strDate)
         {
             // SYSTEM resets to today; BEFORE and NEXT step from the date passed in, so the caller
             // must keep prtDateTime between calls.
@@ -157,11 +157,10 @@ namespace ReplyCallLR
             return true;
         }
 
-        //アプリケーションのパスを取得する
-        public static string getExecuteDirectoryPath()
+        //データフォルダのパスを取得する
+        public static string getDataDirectoryPath()
         {
-            // Despite the name this is the per-user local application data folder plus
-            // RemoteReplyCall, not the exe folder.
+            // The per-user local application data folder plus RemoteReplyCall, not the exe folder.
             string savepath;
             savepath = System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
             savepath = savepath + "\\RemoteReplyCall";
@@ -249,11 +248,11 @@ namespace ReplyCallLR
         {
             string strWavFile;
 
-            strWavFile = Util.getExecuteDirectoryPath() + "\\"+ strFileName ;
+            strWavFile = Util.getDataDirectoryPath() + "\\"+ strFileName ;
             byte[] wav_data;
             try
             {
-                 // The file must be in the folder from getExecuteDirectoryPath; any failure
+                 // The file must be in the folder from getDataDirectoryPath; any failure
                  // returns null rather than throwing.
                  FileStream fs = new FileStream(strWavFile, FileMode.Open, FileAccess.Read);
 

@@ -9,7 +9,7 @@ using Xunit;
 namespace ReplyCallLR.Tests
 {
     /// <summary>
-    /// Points the program's data folder (Util.getExecuteDirectoryPath, under LocalApplicationData)
+    /// Points the program's data folder (Util.getDataDirectoryPath, under LocalApplicationData)
     /// at a temporary folder for the whole test run, and reads private members of the forms.
     /// </summary>
     static class TestEnv
