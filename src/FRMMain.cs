@@ -251,7 +251,7 @@ namespace ReplyCallLR
             Program.msgListView = new List<DtObjList>();
 
             // Messages are numbered 1 to 256, while list and grid indexes run from 0 to 255.
-            for (int i = 1;i <= 256; i++)
+            for (int i = 1;i <= Constants.MSG_COUNT; i++)
             {
                 // Each new message is 32 full-width spaces, the same length convRightSpAdd pads
                 // to, so every slot starts as a blank full-length message.
@@ -565,7 +565,7 @@ namespace ReplyCallLR
             if (-1 == iRet)
             {
                 //INIﾌｧｲﾙ未存在または設定値異常
-                ErrorLog.Instance.WriteLine("F00000000", "MainForm_procInit", "INIファイル未存在または設定値異常");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_RETURN, "MainForm_procInit", "INIファイル未存在または設定値異常");
                 return(START_ERR_INIFILE); //起動失敗
 
             }
@@ -1104,9 +1104,7 @@ namespace ReplyCallLR
         /// </summary>
         private void rdBtnSendTest_Click(object sender, EventArgs e)
         {
-            // FRMAction is opened with 1 for the connection test and 2 for writing messages,
-            // matching the two buttons.
-            FRMAction frmAction = new FRMAction(1);
+            FRMAction frmAction = new FRMAction(FRMAction.MODE_CONNECT);
             frmAction.Left = this.Left + 100;
             frmAction.Top = this.Top + 100;
             frmAction.StartPosition = FormStartPosition.Manual;
@@ -1126,7 +1124,7 @@ namespace ReplyCallLR
                 return;
             }
 
-            FRMAction frmAction = new FRMAction(2);
+            FRMAction frmAction = new FRMAction(FRMAction.MODE_WRITE);
             frmAction.Left = this.Left + 100;
             frmAction.Top = this.Top + 100;
             frmAction.StartPosition = FormStartPosition.Manual;

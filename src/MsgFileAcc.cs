@@ -49,8 +49,8 @@ namespace ReplyCallLR
                     //レコード長のチェック
                     if (strLine.Length != REC_SIZE)
                     {
-                        ErrorLog.Instance.WriteLine("F00000000", "readMsgFile", "メッセージファイル不正(レコード長)：" + lineNo);
-                        LastErrorMng.Set("F90000003");
+                        ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_RETURN, "readMsgFile", "メッセージファイル不正(レコード長)：" + lineNo);
+                        LastErrorMng.Set(LOG_ERROR.ERROR_ILLEGAL_DATA);
                         LastErrorMng.SetMessage("不正データを検出");
 
                         fErr = true;
@@ -62,8 +62,8 @@ namespace ReplyCallLR
                     string[] values = strLine.Split(delimiter);
                     if (values.Count() != 2)
                     {
-                        ErrorLog.Instance.WriteLine("F00000000", "readMsgFile", "メッセージファイル不正(要素数)：" + lineNo);
-                        LastErrorMng.Set("F90000003");
+                        ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_RETURN, "readMsgFile", "メッセージファイル不正(要素数)：" + lineNo);
+                        LastErrorMng.Set(LOG_ERROR.ERROR_ILLEGAL_DATA);
                         LastErrorMng.SetMessage("不正データを検出");
 
                         fErr = true;
@@ -79,11 +79,11 @@ namespace ReplyCallLR
             }
             catch (System.Exception e)
             {
-                ErrorLog.Instance.WriteLine("F00000000", "readMsgFile", "メッセージファイル読込エラー：" + lineNo);
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_RETURN, "readMsgFile", "メッセージファイル読込エラー：" + lineNo);
 
                 //とりあえずログに残す
-                ErrorLog.Instance.WriteLine("F90000005", "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
-                LastErrorMng.Set("F90000005");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_EXCEPTION, "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
+                LastErrorMng.Set(LOG_ERROR.ERROR_EXCEPTION);
                 LastErrorMng.SetMessage("エクセプションを検出");
                 fErr = true;
             }
@@ -130,11 +130,11 @@ namespace ReplyCallLR
             catch (System.Exception e)
             {
 
-                ErrorLog.Instance.WriteLine("F00000000", "writeMsgFile", "メッセージファイル書込みエラー：" + lineNo);
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_RETURN, "writeMsgFile", "メッセージファイル書込みエラー：" + lineNo);
 
                 //とりあえずログに残す
-                ErrorLog.Instance.WriteLine("F90000005", "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
-                LastErrorMng.Set("F90000005");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_EXCEPTION, "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
+                LastErrorMng.Set(LOG_ERROR.ERROR_EXCEPTION);
                 LastErrorMng.SetMessage("エクセプションを検出");
                 fErr = true;
             }

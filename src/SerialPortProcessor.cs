@@ -122,36 +122,36 @@ namespace ReplyCallLR
             }
             catch( UnauthorizedAccessException e)
             {
-                ErrorLog.Instance.WriteLine("F90000006", "SerialPortProcessor_Start", e.Message);
-                LastErrorMng.Set("F90000006");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_COMOPEN, "SerialPortProcessor_Start", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_COMOPEN);
                 LastErrorMng.SetMessage("ローカルＣＯＭポートのオープンに失敗しました。(アクセス拒否)");
                 return -1;
             }
             catch( ArgumentException e )
             {
-                ErrorLog.Instance.WriteLine("F90000006", "SerialPortProcessor_Start", e.Message);
-                LastErrorMng.Set("F90000006");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_COMOPEN, "SerialPortProcessor_Start", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_COMOPEN);
                 LastErrorMng.SetMessage("ローカルＣＯＭポートのオープンに失敗しました。(パラメータ不正)");
                 return -1;
             }
             catch (System.IO.IOException e)
             {
-                ErrorLog.Instance.WriteLine("F90000006", "SerialPortProcessor_Start", e.Message);
-                LastErrorMng.Set("F90000006");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_COMOPEN, "SerialPortProcessor_Start", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_COMOPEN);
                 LastErrorMng.SetMessage("ローカルＣＯＭポートのオープンに失敗しました。(ポート無効)");
                 return -1;
             }
             catch (System.InvalidOperationException e)
             {
-                ErrorLog.Instance.WriteLine("F90000006", "SerialPortProcessor_Start", e.Message);
-                LastErrorMng.Set("F90000006");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_COMOPEN, "SerialPortProcessor_Start", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_COMOPEN);
                 LastErrorMng.SetMessage("ローカルＣＯＭポートのオープンに失敗しました。(既にOPEN済み)");
                 return -1;
             }
             catch (System.Exception e)
             {
-                ErrorLog.Instance.WriteLine("F90000006", "SerialPortProcessor_Start", e.Message);
-                LastErrorMng.Set("F90000006");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_COMOPEN, "SerialPortProcessor_Start", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_COMOPEN);
                 LastErrorMng.SetMessage("ローカルＣＯＭポートのオープンに失敗しました。(その他エラー)");
                 return -1;
             }
@@ -201,22 +201,22 @@ namespace ReplyCallLR
             }
             catch (System.TimeoutException e)
             {
-                ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_WriteData", e.Message);
-                LastErrorMng.Set("F90000002");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_WriteData", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_SERIAL);
                 LastErrorMng.SetMessage("シリアル通信オブジェクトでエラーを検出(タイムアウト)");
                 return -1;
             }
             catch (System.InvalidOperationException e)
             {
-                ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_WriteData", e.Message);
-                LastErrorMng.Set("F90000002");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_WriteData", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_SERIAL);
                 LastErrorMng.SetMessage("シリアル通信オブジェクトでエラーを検出(未オープン)");
                 return -1;
             }
             catch (System.Exception e)
             {
-                ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_WriteData", e.Message);
-                LastErrorMng.Set("F90000002");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_WriteData", e.Message);
+                LastErrorMng.Set(LOG_ERROR.ERROR_SERIAL);
                 LastErrorMng.SetMessage("シリアル通信オブジェクトでエラーを検出(パラメータ不正)");
                 return -1;
             }
@@ -289,7 +289,7 @@ namespace ReplyCallLR
                             //受信バッファに収まらない電文は破棄する
                             if (iTelgram > _receive_data_buf.Length)
                             {
-                                ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ReceivedDataEvent", "受信電文長不正:" + iTelgram);
+                                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_ReceivedDataEvent", "受信電文長不正:" + iTelgram);
                                 this.myPort.DiscardInBuffer();
                                 return;
                             }
@@ -324,7 +324,7 @@ namespace ReplyCallLR
             catch (System.Exception eve)
             {
                 //とりあえずログに残す
-                ErrorLog.Instance.WriteLine("F90000005", "[" + eve.Source + ":" + eve.StackTrace + "]", "[" + EXCEPTION.HResult(eve).ToString("X8") + "]" + eve.Message); 
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_EXCEPTION, "[" + eve.Source + ":" + eve.StackTrace + "]", "[" + EXCEPTION.HResult(eve).ToString("X8") + "]" + eve.Message); 
             }
         }
 
@@ -336,22 +336,22 @@ namespace ReplyCallLR
             switch (se)
             {
                 case SerialError.Frame:
-                    ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ErrorReceived:001", "SerialPortオブジェクトのエラーを検出:Frameエラー");
+                    ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_ErrorReceived:001", "SerialPortオブジェクトのエラーを検出:Frameエラー");
                     break;
                 case SerialError.Overrun:
-                    ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ErrorReceived:002", "SerialPortオブジェクトのエラーを検出:Overrunエラー");
+                    ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_ErrorReceived:002", "SerialPortオブジェクトのエラーを検出:Overrunエラー");
                     break;
                 case SerialError.RXOver:
-                    ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ErrorReceived:003", "SerialPortオブジェクトのエラーを検出:RXOverエラー");
+                    ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_ErrorReceived:003", "SerialPortオブジェクトのエラーを検出:RXOverエラー");
                     break;
                 case SerialError.RXParity:
-                    ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ErrorReceived:004", "SerialPortオブジェクトのエラーを検出:RXParityエラー");
+                    ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_ErrorReceived:004", "SerialPortオブジェクトのエラーを検出:RXParityエラー");
                     break;
                 case SerialError.TXFull:
-                    ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ErrorReceived:005", "SerialPortオブジェクトのエラーを検出:TXFullエラー");
+                    ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_ErrorReceived:005", "SerialPortオブジェクトのエラーを検出:TXFullエラー");
                     break;
                 default:
-                    ErrorLog.Instance.WriteLine("F90000002", "SerialPortProcessor_ErrorReceived:006", "SerialPortオブジェクトのエラーを検出:想定外エラー:" + se);
+                    ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_SERIAL, "SerialPortProcessor_ErrorReceived:006", "SerialPortオブジェクトのエラーを検出:想定外エラー:" + se);
                     break;
             }
         }

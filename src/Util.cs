@@ -354,7 +354,7 @@ namespace ReplyCallLR
             //指定された場合にビットマップ情報を上下に変換する
             if (0 != chgBmpUpSideDown(fReverse, uiHeight, ref bCnvDat))
             {
-                ErrorLog.Instance.WriteLine("F00000000", "UtilOzv_convBMPBWtoOzv:001" , "");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_RETURN, "UtilOzv_convBMPBWtoOzv:001" , "");
                 return -1;
             }
 
@@ -392,8 +392,8 @@ namespace ReplyCallLR
             catch (System.Exception e)
             {
                 //とりあえずログに残す
-                ErrorLog.Instance.WriteLine("F90000005", "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
-                LastErrorMng.Set("F90000005");
+                ErrorLog.Instance.WriteLine(LOG_ERROR.ERROR_EXCEPTION, "[" + e.Source + ":" + e.StackTrace + "]", "[" + EXCEPTION.HResult(e).ToString("X8") + "]" + e.Message); 
+                LastErrorMng.Set(LOG_ERROR.ERROR_EXCEPTION);
                 LastErrorMng.SetMessage("エクセプションを検出[F90000005]" + e.Message);
 
                 return -1;
