@@ -66,7 +66,6 @@ namespace ReplyCallLR
         private String cnvStringAtt(string trgStr)
         {
             string chgStr = "";
-            Encoding enc = Encoding.GetEncoding("shift-jis");
             for (int cntr = 0; cntr < trgStr.Length; cntr++)
             {
                 string chkStr = trgStr.Substring(cntr, 1);
@@ -234,15 +233,12 @@ namespace ReplyCallLR
         private void FRMEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
             //絶対座標を相対座標に変換
-            int relX, relY;
-            {
-                // Saved relative to the main window so the dialog reopens in the same place next
-                // to it; the write result is not checked.
-                relX = Location.X - mainCls.Location.X;
-                relY = Location.Y - mainCls.Location.Y;
-            }
+            // Saved relative to the main window so the dialog reopens in the same place next to
+            // it; the write result is not checked.
+            int relX = Location.X - mainCls.Location.X;
+            int relY = Location.Y - mainCls.Location.Y;
             IniFileAcc iniFileAcc = new IniFileAcc();
-            int ret = iniFileAcc.writeIniFileEdFrmPos(relX, relY);
+            iniFileAcc.writeIniFileEdFrmPos(relX, relY);
         }
 
         private void FRMEdit_Load(object sender, EventArgs e)

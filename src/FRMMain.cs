@@ -407,10 +407,9 @@ namespace ReplyCallLR
         public void updateLayoutMsg(string msg)
         {
             int currentRow = getCurrentRow();
-            string strTemp = msg;
             // The message shown in the preview is kept here as the value last displayed, whether
             // or not it was passed in by the edit form.
-            dispNowMsg = strTemp;
+            dispNowMsg = msg;
             
             //レイアウト表示編集用リスト
             List<DtObjLayout> layoutListT = new List<DtObjLayout>();
@@ -428,17 +427,17 @@ namespace ReplyCallLR
 
                     // Short messages leave the remaining cells empty rather than failing on
                     // Substring.
-                    if (k >= strTemp.Length)
+                    if (k >= msg.Length)
                     {
                         msgModuLay[j] = "";
                     }
-                    else if (strTemp.Substring(k, 1) == "　")
+                    else if (msg.Substring(k, 1) == "　")
                     {
                         msgModuLay[j] = "";
                     }
                     else
                     {
-                        msgModuLay[j] = strTemp.Substring(k, 1);
+                        msgModuLay[j] = msg.Substring(k, 1);
                     }
                 }
                 layoutListT.Add(new DtObjLayout(msgModuLay[0], msgModuLay[1], msgModuLay[2],
@@ -465,9 +464,7 @@ namespace ReplyCallLR
             Rectangle rect = Screen.GetWorkingArea(this);
 
             // フォームの最大サイズを、デスクトップ画面のサイズに設定
-            int iWork = rect.Height;
-            int iWork2 = Screen.GetWorkingArea(this).Width;
-            this.MaximumSize = new System.Drawing.Size(iWork2, iWork);
+            this.MaximumSize = new System.Drawing.Size(rect.Width, rect.Height);
         }
 
 
@@ -523,8 +520,7 @@ namespace ReplyCallLR
             {
                 return;
             }
-            string wStr = Text + TITLE_UPDATE;
-            Text = wStr;
+            Text = Text + TITLE_UPDATE;
         }
 
         /// <summary>
@@ -557,9 +553,8 @@ namespace ReplyCallLR
         private int procInit()
         {
             //INIファイルの取得
-            int iRet = 0;
             IniFileAcc inifile = new IniFileAcc();
-            iRet = inifile.getIniFileData(Program.refDataParam);
+            int iRet = inifile.getIniFileData(Program.refDataParam);
             // -1 stops start-up; for any other return value the form size from the INI data is
             // applied before -2 is checked.
             if (-1 == iRet)
@@ -766,7 +761,6 @@ namespace ReplyCallLR
                 {
 
                     fEnd = true;
-                    fEnd = true;
                 }
                 else if (dResult == DialogResult.Cancel)
                 {
@@ -782,8 +776,7 @@ namespace ReplyCallLR
                 Properties.Settings.Default.Save();
                 //フォームサイズを記録
                 IniFileAcc inifile = new IniFileAcc();
-                int iRet = 0;
-                iRet = inifile.writeIniFileFormSize(this.Width, this.Height);
+                inifile.writeIniFileFormSize(this.Width, this.Height);
             }
         }
 
@@ -805,8 +798,7 @@ namespace ReplyCallLR
                 }
                 if (m_iInitErr == START_ERR_INIFILE)
                 {
-                    string wStr = "";
-                    wStr = "INIファイルが未存在または設定内容に不備があります。" + System.Environment.NewLine +
+                    string wStr = "INIファイルが未存在または設定内容に不備があります。" + System.Environment.NewLine +
                           "INIファイルを確認後、アプリケーションを再実行してください。";
                     
                     MessageBox.Show(wStr, "エラー",
@@ -906,8 +898,7 @@ namespace ReplyCallLR
                 openFileName = fld.FileName;
 
                 //読込フォルダを設定
-                string wFOpenFolder = Path.GetDirectoryName(fld.FileName);
-                Program.refDataParam.strOpenFolder = wFOpenFolder;
+                Program.refDataParam.strOpenFolder = Path.GetDirectoryName(fld.FileName);
                 IniFileAcc inifile = new IniFileAcc();
                 int iRet2 = inifile.writeIniFileOpenFolder(Program.refDataParam);
                 // If the folder cannot be written to the INI file, focus is not moved back to the
@@ -1068,8 +1059,7 @@ namespace ReplyCallLR
                 openFileName = fld.FileName;
 
                 //保存フォルダを設定
-                string wFSaveFolder = Path.GetDirectoryName(fld.FileName);
-                Program.refDataParam.strSaveFolder = wFSaveFolder;
+                Program.refDataParam.strSaveFolder = Path.GetDirectoryName(fld.FileName);
                 IniFileAcc inifile = new IniFileAcc();
                 int iRet2 = inifile.writeIniFileSaveFolder(Program.refDataParam);
                 // The file is already written when this fails, yet the method reports failure, so

@@ -53,14 +53,10 @@ namespace ReplyCallLR
         {
             bool fAdd = true;
 
-            string[] portName ;
-            {
-                string[] portNameWk = SerialPort.GetPortNames();
-                CultureInfo ci = new CultureInfo("ja-JP");
-                StringComparer sc = StringComparer.Create(ci, true);
-                Array.Sort(portNameWk, sc);
-                portName = portNameWk;
-            }
+            string[] portName = SerialPort.GetPortNames();
+            CultureInfo ci = new CultureInfo("ja-JP");
+            StringComparer sc = StringComparer.Create(ci, true);
+            Array.Sort(portName, sc);
             cmbComPort.Items.Clear();
             // Stays -1, meaning no selection, unless the saved port is among the present ports.
             int setNo = -1;

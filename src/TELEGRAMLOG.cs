@@ -77,9 +77,7 @@ namespace ReplyCallLR
         //初期化
         public void Init()
         {
-            String s1 = "log";
-            String dir = Util.getDataDirectoryPath();
-            String s = dir + "\\" + s1;
+            String s = Util.getDataDirectoryPath() + "\\" + "log";
             //log出力フォルダ
             if (!Directory.Exists(s))
             {
@@ -91,9 +89,7 @@ namespace ReplyCallLR
         //ログファイル作成
         private string getTgmLogFName()
         {
-            String s1 = Util.getDataDirectoryPath();
-            String s2 = "log";
-            String s = s1 + "\\" + s2;
+            String s = Util.getDataDirectoryPath() + "\\" + "log";
             return s + "\\" + "REPLY_telegram" + DateTime.Now.ToString("yyyy-MM-dd") + ".log";
         }
     }

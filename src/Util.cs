@@ -161,10 +161,7 @@ namespace ReplyCallLR
         public static string getDataDirectoryPath()
         {
             // The per-user local application data folder plus RemoteReplyCall, not the exe folder.
-            string savepath;
-            savepath = System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            savepath = savepath + "\\RemoteReplyCall";
-            return savepath;
+            return System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\RemoteReplyCall";
         }
 
         public static bool isIPAddress(string strIP)
